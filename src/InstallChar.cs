@@ -10,7 +10,7 @@ namespace LittleFighter2___Utility
     {
         public static int unpackCharDownload()
         {
-            using (ZipFile zip = ZipFile.Read("downloads\\" + Variables.Variables.charName + ".zip"))
+            using (ZipFile zip = ZipFile.Read("downloads/" + Variables.Variables.charName + ".zip"))
             {
                 zip.ExtractAll("downloads");
             }
@@ -19,9 +19,9 @@ namespace LittleFighter2___Utility
         }
         public static string readData()
         {
-            if (File.Exists("data\\" + Variables.Variables.charName + ".dat"))
+            if (File.Exists("data/" + Variables.Variables.charName + ".dat"))
             {
-                string data = File.ReadAllText("data\\" + Variables.Variables.charName + ".dat");
+                string data = File.ReadAllText("data/" + Variables.Variables.charName + ".dat");
                 if (Variables.Variables.showReports) { MessageBox.Show("readData() successfull"); }
                 return data;
             }
@@ -99,7 +99,7 @@ namespace LittleFighter2___Utility
                 count++;
             }
             count = count + 3;
-            Variables.Variables.filePath = "downloads\\" + Variables.Variables.filePath;
+            Variables.Variables.filePath = "downloads/" + Variables.Variables.filePath;
 
             if (Variables.Variables.showReports) { MessageBox.Show("createFilePath() successfull"); }
             return count;
@@ -120,7 +120,7 @@ namespace LittleFighter2___Utility
                     else { i = 99998; }
                     z++;
                 }
-                Directory.CreateDirectory(class_Settings.folderPath + "\\" + placedString);
+                Directory.CreateDirectory(class_Settings.folderPath + "/" + placedString);
                 
                 if (Variables.Variables.showReports) { MessageBox.Show("createFolders() successfull"); }
                 z = z + 3;
@@ -143,7 +143,7 @@ namespace LittleFighter2___Utility
                     else { i = 99998; }
                     z++;
                 }
-                File.Move(Variables.Variables.filePath + "\\" + placedString, class_Settings.folderPath + "\\" + placedString);
+                File.Move(Variables.Variables.filePath + "/" + placedString, class_Settings.folderPath + "/" + placedString);
 
                 if (Variables.Variables.showReports) { MessageBox.Show("moveFiles() successfull"); }
                 z = z + 3;
@@ -153,7 +153,7 @@ namespace LittleFighter2___Utility
         public static int appendDataLines(int count, int count2)
         {
             int z = count;
-            File.AppendAllText(class_Settings.folderPath + "\\data\\data.txt", Environment.NewLine);
+            File.AppendAllText(class_Settings.folderPath + "/data/data.txt", Environment.NewLine);
             for (int x = 0; x < count2; x++)
             {
                 char[] charArray = readData().ToCharArray();
@@ -167,7 +167,7 @@ namespace LittleFighter2___Utility
                     else { i = 99998; }
                     z++;
                 }
-                File.AppendAllText(class_Settings.folderPath + "\\data\\data.txt", placedString + Environment.NewLine);
+                File.AppendAllText(class_Settings.folderPath + "/data/data.txt", placedString + Environment.NewLine);
 
                 if (Variables.Variables.showReports) { MessageBox.Show("appendDataLines() successfull"); }
                 z = z + 3;
@@ -178,7 +178,7 @@ namespace LittleFighter2___Utility
         {
             try
             {
-                File.AppendAllText(class_Settings.folderPath + "\\lfu.dat", Variables.Variables.charName + Environment.NewLine);
+                File.AppendAllText(class_Settings.folderPath + "/lfu.dat", Variables.Variables.charName + Environment.NewLine);
             }
             finally { }
         }

@@ -47,6 +47,7 @@ namespace LittleFighter2___Utility
             {
                 deleteTemporaryFiles = temp;
                 checkForUpdates = updates;
+                folderPath = path;
                 File.WriteAllText(settingsPath, temp.ToString() + Environment.NewLine + updates.ToString() + Environment.NewLine + path);
                 return 0;
             }

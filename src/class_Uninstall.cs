@@ -7,10 +7,10 @@ namespace LittleFighter2___Utility
     {
         public static int uninstall()
         {
-             StreamReader reader = new StreamReader("data\\" + Variables.Variables.charName + ".dat");
+             StreamReader reader = new StreamReader("data/" + Variables.Variables.charName + ".dat");
              string tempPath = Path.GetTempFileName();
              int numberOfLines = 0;
-             using (StreamReader sr = new StreamReader("data\\" + Variables.Variables.charName + ".dat"))
+             using (StreamReader sr = new StreamReader("data/" + Variables.Variables.charName + ".dat"))
              {
                  while (sr.ReadLine() != null)
                  {
@@ -37,12 +37,12 @@ namespace LittleFighter2___Utility
                         if (charArray[j] != '#')
                             charData += charArray[j];
                     }
-                    if (charData.Length > 0 && IsInsideGameFolder(charData) && Directory.Exists(class_Settings.folderPath + "\\" + charData))
+                    if (charData.Length > 0 && IsInsideGameFolder(charData) && Directory.Exists(class_Settings.folderPath + "/" + charData))
                     {
-                        DirectoryInfo curDirectory = new DirectoryInfo(class_Settings.folderPath + "\\" + charData);
+                        DirectoryInfo curDirectory = new DirectoryInfo(class_Settings.folderPath + "/" + charData);
                         foreach(FileInfo file in curDirectory.GetFiles()) file.Delete(); 
                         foreach(DirectoryInfo subDirectory in curDirectory.GetDirectories()) subDirectory.Delete(true); 
-                        Directory.Delete(class_Settings.folderPath + "\\" + charData, true);
+                        Directory.Delete(class_Settings.folderPath + "/" + charData, true);
                     }
                 }
                 else if (charArray[0] == '!')
@@ -52,9 +52,9 @@ namespace LittleFighter2___Utility
                         if (charArray[j] != '!')
                             charData += charArray[j];
                     }
-                    if (charData.Length > 0 && IsInsideGameFolder(charData) && File.Exists(class_Settings.folderPath + "\\" + charData))
+                    if (charData.Length > 0 && IsInsideGameFolder(charData) && File.Exists(class_Settings.folderPath + "/" + charData))
                     {
-                        File.Delete(class_Settings.folderPath + "\\" + charData);
+                        File.Delete(class_Settings.folderPath + "/" + charData);
                     }
                 }
                 else if (charArray[0] == '"')
@@ -80,7 +80,7 @@ namespace LittleFighter2___Utility
                         // data.txt is rewritten through a temp file and replaced, so lines are
                         // dropped only on an exact, case-sensitive match.
                         string dataTempPath = Path.GetTempFileName();
-                        using (StreamReader sr = new StreamReader(class_Settings.folderPath + "\\data\\" + "data.txt"))
+                        using (StreamReader sr = new StreamReader(class_Settings.folderPath + "/data/" + "data.txt"))
                         using (StreamWriter sw=new StreamWriter(dataTempPath))
                             {
                                 while ((line = sr.ReadLine()) != null)
@@ -90,8 +90,8 @@ namespace LittleFighter2___Utility
                                 }
                                
                             }
-                        File.Delete(class_Settings.folderPath + "\\data\\" + "data.txt");
-                        File.Move(dataTempPath, class_Settings.folderPath + "\\data\\" + "data.txt");
+                        File.Delete(class_Settings.folderPath + "/data/" + "data.txt");
+                        File.Move(dataTempPath, class_Settings.folderPath + "/data/" + "data.txt");
                         #endregion
                     }
                 }
@@ -99,7 +99,7 @@ namespace LittleFighter2___Utility
             #region installed chars.dat file deletion
             // The character's name is removed from lfu.dat only after all its files and entries
             // are handled. An exception above leaves the name listed.
-            using (StreamReader sr2 = new StreamReader(class_Settings.folderPath + "\\" + "lfu.dat"))
+            using (StreamReader sr2 = new StreamReader(class_Settings.folderPath + "/" + "lfu.dat"))
             using (StreamWriter sw = new StreamWriter(tempPath))
             {
                 while ((line = sr2.ReadLine()) != null)
@@ -108,8 +108,8 @@ namespace LittleFighter2___Utility
                         sw.WriteLine(line);
                 }
             }
-            File.Delete(class_Settings.folderPath + "\\" + "lfu.dat");
-            File.Move(tempPath, class_Settings.folderPath + "\\" + "lfu.dat");
+            File.Delete(class_Settings.folderPath + "/" + "lfu.dat");
+            File.Move(tempPath, class_Settings.folderPath + "/" + "lfu.dat");
             // Always 1 when the method returns. A failure surfaces as an exception instead.
             return 1;
             #endregion
@@ -122,8 +122,8 @@ namespace LittleFighter2___Utility
             {
                 // The trailing separator keeps a sibling such as "game2" from passing the prefix
                 // test for "game".
-                string basePath = Path.GetFullPath(class_Settings.folderPath + "\\");
-                string fullPath = Path.GetFullPath(class_Settings.folderPath + "\\" + relativePath);
+                string basePath = Path.GetFullPath(class_Settings.folderPath + "/");
+                string fullPath = Path.GetFullPath(class_Settings.folderPath + "/" + relativePath);
                 // Requires the resolved path to be strictly longer than the game folder and to
                 // start with it, ignoring case. So "..\x" and an empty or "." entry that resolves
                 // to the folder itself are both refused.
