@@ -11,7 +11,7 @@ namespace LittleFighter2___Utility
         public static string folderPath = "";
         public static string settingsPath = "settings.dat";
         public static string line = "";
-        public static StreamReader objReader = new StreamReader(settingsPath);
+        public static StreamReader objReader;
         public static int count = 0;
         public static int loadSettings()
         {
@@ -19,10 +19,11 @@ namespace LittleFighter2___Utility
             {
                 if (File.Exists(settingsPath))
                 {
+                    objReader = new StreamReader(settingsPath);
                     while (count < 3)
                     {
                         line = objReader.ReadLine();
-                        line.Trim();
+                        line = line.Trim();
                         if (count == 0 && line == "False") { deleteTemporaryFiles = false; }
                         if (count == 0 && line == "True") { deleteTemporaryFiles = true; }
                         if (count == 1 && line == "False") { checkForUpdates = false; }
@@ -31,7 +32,7 @@ namespace LittleFighter2___Utility
                         count++;
                     }
                 }
-                objReader.Dispose();
+                objReader?.Dispose();
                 count = 0;
                 return 1;
             }
@@ -49,7 +50,7 @@ namespace LittleFighter2___Utility
                 checkForUpdates = updates;
                 folderPath = path;
                 File.WriteAllText(settingsPath, temp.ToString() + Environment.NewLine + updates.ToString() + Environment.NewLine + path);
-                return 0;
+                return 1;
             }
             catch
             {

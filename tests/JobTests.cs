@@ -17,7 +17,6 @@ public class JobTests : IDisposable
     public JobTests()
     {
         game = Path.Combine(root, "game");
-        // class_Settings opens settings.dat from the working folder when it is first touched: touch it here first.
         class_Settings.folderPath = game;
         Directory.CreateDirectory(Path.Combine(game, "data"));
         Directory.CreateDirectory(Path.Combine(root, "data"));
@@ -57,10 +56,10 @@ public class JobTests : IDisposable
     public void loadSettingsReadsTheThreeLinesAndSaveSettingsWritesThemBack()
     {
         string path = Path.Combine(root, "settings.dat");
-        File.WriteAllText(path, "True\r\nFalse\r\n" + game + "\r\n");
         class_Settings.settingsPath = path;
-        class_Settings.objReader = new StreamReader(path);
+        Assert.Equal(1, class_Settings.loadSettings());
 
+        File.WriteAllText(path, "True\r\nFalse\r\n" + game + "\r\n");
         Assert.Equal(1, class_Settings.loadSettings());
         Assert.True(class_Settings.deleteTemporaryFiles);
         Assert.False(class_Settings.checkForUpdates);
