@@ -104,9 +104,9 @@ namespace LittleFighter2___Utility
             if (Variables.Variables.showReports) { MessageBox.Show("createFilePath() successfull"); }
             return count;
         }
-        public static int createFolders(int count, int count2)
+        public static int createFolders(int count, int position)
         {
-            int z = count2;
+            int z = position;
             for (int x = 0; x < count; x++)
             {
                 char[] charArray = readData().ToCharArray();
@@ -127,10 +127,10 @@ namespace LittleFighter2___Utility
             }
             return z;
         }
-        public static int moveFiles(int count, int count2)
+        public static int moveFiles(int position, int count)
         {
-            int z = count;
-            for (int x = 0; x < count2; x++)
+            int z = position;
+            for (int x = 0; x < count; x++)
             {
                 char[] charArray = readData().ToCharArray();
                 string placedString = "";
@@ -150,11 +150,11 @@ namespace LittleFighter2___Utility
             }
             return z;
         }
-        public static int appendDataLines(int count, int count2)
+        public static int appendDataLines(int position, int count)
         {
-            int z = count;
+            int z = position;
             File.AppendAllText(class_Settings.folderPath + "/data/data.txt", Environment.NewLine);
-            for (int x = 0; x < count2; x++)
+            for (int x = 0; x < count; x++)
             {
                 char[] charArray = readData().ToCharArray();
                 string placedString = "";
