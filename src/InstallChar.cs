@@ -176,11 +176,7 @@ namespace LittleFighter2___Utility
         }
         public static void lfuDat()
         {
-            try
-            {
-                File.AppendAllText(class_Settings.folderPath + "/lfu.dat", Variables.Variables.charName + Environment.NewLine);
-            }
-            finally { }
+            File.AppendAllText(class_Settings.folderPath + "/lfu.dat", Variables.Variables.charName + Environment.NewLine);
         }
         public static void deleteFiles()
         {
